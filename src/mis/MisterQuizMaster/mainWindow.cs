@@ -150,7 +150,6 @@ namespace MisterQuizMaster {
             currentLanguage = "German";
             totalQuestionsAsked = 0;
             agentRunning = false;
-            charId = 0;
             serverId = 0;
             requestId = 0;
         }
@@ -341,6 +340,7 @@ namespace MisterQuizMaster {
                     tempQ.Add(linebuild);
                     statusBar.Text = "Please Wait, File Loading.....";
                 }
+                tempqfile.Close();
                 
                 statusBar.Text = "File Loaded";
                 
@@ -419,6 +419,7 @@ namespace MisterQuizMaster {
                     tempQ.Add(linebuild);
                     statusBar.Text = "Please Wait, File Loading.....";
                 }
+                tempqfile.Close();
                 
             }
             catch (Exception ex) {
@@ -720,7 +721,17 @@ namespace MisterQuizMaster {
 		 * 
 		 * */
         
-        private void showHelp(object sender, System.EventArgs e) {}
+        private void showHelp(object sender, System.EventArgs e) {
+            MessageBox.Show("Click an answer, then OK to submit it; Next asks the next question.\n" +
+                "A right answer gives level x 2 points. The 50/50 joker hides two wrong answers " +
+                "(a right answer then gives only level points); you have three jokers.\n" +
+                "A round has 15 questions.\n\n" +
+                "File > Open loads the default questions or your own question file (*.qqf); " +
+                "File > Edit Questions edits one. A qqf file holds one question a line:\n" +
+                "language|level|question|answer 1|answer 2|answer 3|answer 4|correct (1-4)\n" +
+                "with English, German or Nepali as the language.\n\n" +
+                "The agent character needs the Microsoft Agent server.", "How To Play");
+        }
         
         /* showAbout this friendly software
 		 * 
