@@ -118,6 +118,11 @@ namespace MisterQuizMaster.Tests
 			Assert.Contains("peedy.acs: MoveTo", said);
 			Assert.Contains(LanguageAndSpeech("peedy.acs", q), said);
 			Assert.Empty(Errors());
+
+			// started from a folder without the default questions: the error shows, the window opens
+			Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			new mainWindow().Show();
+			Assert.Contains(Errors(), e => e.Contains("defaultQs.qqf"));
 		}
 
 		[Fact]
@@ -226,6 +231,12 @@ namespace MisterQuizMaster.Tests
 			Click("menuItemuserQuestions");
 			Assert.Equal("Nepal ko rajdhani?", Get<Label>("questionLabel").Text);
 			Assert.Contains("peedy.acs: Hide" + Environment.NewLine + "peedy.acs: Speak \"Nepal ko rajdhani?-- a)--Pokhara-- b)-- Kathmandu-- c)-- Biratnagar-- d)--  Lalitpur\"" + Environment.NewLine, agentSays.ToString());
+
+			// its only question answered, Next asks no question again
+			Answer(2);
+			Assert.Contains("No more Questions to ask", Errors());
+			string said = agentSays.ToString();
+			Assert.Equal(said.IndexOf("Speak \"Nepal"), said.LastIndexOf("Speak \"Nepal"));
 
 			ChooseFile(QuestionFile("English|1|No answers"));
 			ClickToolBar("toolBarButtonOpen");

@@ -171,8 +171,13 @@ namespace MisterQuizMaster {
             problemWithAgent = false;
             
             // Initlaize the Agent Server
-            if(agServer == null)
-                agServer = new AgentServerObjects.AgentServerClass();
+            if(agServer == null) {
+                try {
+                    agServer = new AgentServerObjects.AgentServerClass();
+                }
+                catch(Exception) {
+                }
+            }
             
             if(agServer == null) {
                 ErrorDialog e = new ErrorDialog("Failure: Agent Server can't be loaded");
@@ -425,6 +430,7 @@ namespace MisterQuizMaster {
             catch (Exception ex) {
                 ErrorDialog eD = new ErrorDialog(ex.Message);
                 eD.Show();
+                return;
             }
             
             statusBar.Text = "File Loaded";
@@ -481,7 +487,7 @@ namespace MisterQuizMaster {
             fiftyTaken = false;
             fifty.Enabled = true;
             changeColor(null, null);
-            diffLevelLabel.Text = "You shall get " + (currentQuestion.level * 2) + " points, if you answer this correctly." ;
+            if(currentQuestion != null) diffLevelLabel.Text = "You shall get " + (currentQuestion.level * 2) + " points, if you answer this correctly." ;
             correctAnsLabel.Text = "You have answered " + yourCorrectAns + " questions " +
                 "            out of " + totalQuestionsAsked + ", correctly";
 
@@ -558,6 +564,7 @@ namespace MisterQuizMaster {
                     if(!problemWithAgent) CharacterMasterEx.Hide(0, out requestId);
                     ErrorDialog eD = new ErrorDialog("No more Questions to ask");
                     eD.Show();
+                    return null;
                 }
                 
                 // make sure the question hasn't been asked before
@@ -1043,7 +1050,7 @@ namespace MisterQuizMaster {
                 if(chooseList.SelectedItem.ToString() == "Genie") masterName = "genie.acs";
                 
                 agentChooserPanel.Hide();
-                agServer.Unload(charId);
+                if(!problemWithAgent) agServer.Unload(charId);
                 setAgentUp();
                 agentRunning = true;
             }
