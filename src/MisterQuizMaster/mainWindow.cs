@@ -1042,8 +1042,6 @@ namespace MisterQuizMaster {
             if(chooseList.SelectedItem == null){
             }
             else {
-                chooseList.SelectedItem.ToString();
-                
                 if(chooseList.SelectedItem.ToString() == "Peedy") masterName = "peedy.acs";
                 if(chooseList.SelectedItem.ToString() == "Merlin") masterName = "merlin.acs";
                 if(chooseList.SelectedItem.ToString() == "Robby") masterName = "robby.acs";
@@ -1071,8 +1069,6 @@ namespace MisterQuizMaster {
 
         private void handleToolBarButtonClick(object sender, 
             ToolBarButtonClickEventArgs e) {
-            ToolBar tb = (ToolBar) sender;
-
             if(e.Button == this.toolBarButtonChooseAgent) this.chooseNewAgent(sender ,e);
             if(e.Button == this.toolBarButtonOpen) this.loadUserQuestions(sender ,e);
         }
