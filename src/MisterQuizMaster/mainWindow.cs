@@ -689,11 +689,11 @@ namespace MisterQuizMaster {
         
         
         private void masterMakesComment() {
-            string[] times = new string[] {"Oh man", "cool", "i like that", "what the hell", 
+            string[] comments = new string[] {"Oh man", "cool", "i like that", "what the hell", 
                                              "no, way.. you won't do that", "yes,thats the way !","" };
             System.Random rnd = new System.Random();
-            int pick = rnd.Next(0, times.Length-1);
-            masterSays(times[pick], "English");
+            int pick = rnd.Next(0, comments.Length-1);
+            masterSays(comments[pick], "English");
         }
         
         /*
@@ -703,11 +703,11 @@ namespace MisterQuizMaster {
 		 * 
 		 * */
             
-        private void masterSays(string text, string l) {
+        private void masterSays(string text, string language) {
             if(!problemWithAgent) {
                 try {
-                    if(l == "German") CharacterMasterEx.SetLanguageID(1031);
-                    if(l == "English") CharacterMasterEx.SetLanguageID(2057);
+                    if(language == "German") CharacterMasterEx.SetLanguageID(1031);
+                    if(language == "English") CharacterMasterEx.SetLanguageID(2057);
                     CharacterMasterEx.Speak(text,null,out requestId);
                 }
                 catch(Exception ex) {
